@@ -42,7 +42,7 @@ public static class Program
 
 	public static void Send(string message)
 	{
-		foreach (GameObject go in GameObject.scene.ToArray())
+		foreach (GameObject go in GameObject.scene)
 			go.SendMessage(message);
 	}
 

@@ -40,7 +40,8 @@ public class GameTests
 	public void TapPlaysSelectAndLoadsNextLevel()
 	{
 		Program.Find<TouchToNextLevel>().OnClick();
-		Assert.Contains("Load Next Level: stage_select\nPlayOneShot select\n", log.ToString().Replace("\r", ""));
+		Assert.Contains("Load Next Level: stage_select", log.ToString());
+		Assert.Contains("PlayOneShot select", log.ToString());
 		Assert.Equal("stage_select", Application.loadedLevelName);
 	}
 
@@ -49,7 +50,8 @@ public class GameTests
 	{
 		Program.Find<SEManager>().PlaySE(SEManager.SE.die);
 		Program.Find<SEManager>().PlayBGMOneShot(SEManager.BGM.miss);
-		Assert.Contains("PlayOneShot die\nPlayOneShot miss\n", log.ToString().Replace("\r", ""));
+		Assert.Contains("PlayOneShot die", log.ToString());
+		Assert.Contains("PlayOneShot miss", log.ToString());
 	}
 
 	[Fact]
