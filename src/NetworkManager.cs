@@ -51,14 +51,12 @@ public class NetworkManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The coroutine only starts here, so isReceiving is already false again before the request
-	/// finishes.
+	/// isReceiving stays true until RequestCoroutine has finished.
 	/// </summary>
 	public void RequestData()
 	{
 		isReceiving = true;
 		StartCoroutine(RequestCoroutine());
-		isReceiving = false;
 	}
 	
 	/// <summary>
@@ -89,8 +87,7 @@ public class NetworkManager : MonoBehaviour {
 		Hashtable header = new Hashtable ();
 		header.Add ("Content-Type", "application/json; charset=UTF-8");
 		string postJsonStr = jd.ToJson ();
-		// Encoding.Default is platform-dependent, even though the header declares UTF-8.
-		byte[] postBytes = Encoding.Default.GetBytes(postJsonStr);
+		byte[] postBytes = Encoding.UTF8.GetBytes(postJsonStr);
 		response = new WWW (url, postBytes, header);
 		yield return response;
 		isReceiving = false;
@@ -102,7 +99,7 @@ public class NetworkManager : MonoBehaviour {
 		JsonData jd = new JsonData ();
 		jd ["name"] = name;
 		string postJsonStr = jd.ToJson ();
-		byte[] postBytes = Encoding.Default.GetBytes(postJsonStr);
+		byte[] postBytes = Encoding.UTF8.GetBytes(postJsonStr);
 		WWW www = new WWW (resist_url, postBytes, header);
 		yield return www;
 		// On success the returned token, name and id are stored in PlayerPrefs under fixed keys;
@@ -122,9 +119,16 @@ public class NetworkManager : MonoBehaviour {
 	public IEnumerator RequestCoroutine(){
 		WWW www = new WWW (url);
 		yield return www;
-		// Expects the response to be a JSON array; d[0] fails if the array is empty.
-		Data[] d = JsonMapper.ToObject<Data[]>(www.text);
-		Debug.Log (d [0].forecast_peak_updated);
+		// Expects the response to be a JSON array; an empty array logs nothing.
+		if(www.error == null)
+		{
+			Data[] d = JsonMapper.ToObject<Data[]>(www.text);
+			if(d.Length > 0)
+				Debug.Log (d [0].forecast_peak_updated);
+		}else{
+			Debug.Log("request failed");
+		}
+		isReceiving = false;
 	}
 	
 	public WWW GetResponse()
